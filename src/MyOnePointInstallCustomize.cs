@@ -24,7 +24,7 @@ namespace MyOnePointInstallCustomize
             string folderURLTmp = string.Empty;
             try
             {
-                folderURLTmp = Directory.GetDirectories(string.Format(@"{0}\{1}", Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Jalnetra"), "MyOnePoint.exe_Url_*", SearchOption.TopDirectoryOnly)[0];
+                folderURLTmp = Directory.GetDirectories(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Jalnetra"), "MyOnePoint.exe_Url_*", SearchOption.TopDirectoryOnly)[0];
                 Directory.Delete(folderURLTmp, true);
             }
             catch { }
